@@ -11,6 +11,7 @@ namespace SalesTaxMobile
 	{
 		internal static string REG_ROOT = @"Software\Levy Exchange\SalesTaxMobile";
 		internal static string REG_KEY = "MID";
+		internal static string URL_ROOT = Environment.GetEnvironmentVariable("LEVYEXCHANGE_URL") ?? "https://levyexchange.example";
 
 		private System.Collections.Generic.Dictionary<string, string> dictMerch = new Dictionary<string, string>();
 		private uint uMID;
@@ -194,7 +195,7 @@ namespace SalesTaxMobile
 		private bool lookupMerch_(uint uMID, bool Register)
 		{
 			txtError_.Text = string.Empty;
-			string lookupURL = string.Format("https://levyexchange.example/m.cgi?CSPID=YOUR_CSPID&MID={0}&FM", uMID);
+			string lookupURL = string.Format("{0}/m.cgi?CSPID=YOUR_CSPID&MID={1}&FM", URL_ROOT, uMID);
 			string response = getWebPage_(lookupURL);
 			if (response != null)
 			{
@@ -244,7 +245,7 @@ namespace SalesTaxMobile
 		private void mnuCalculate__Click(object sender, System.EventArgs e)
 		{
 			clearResults_();
-			string calcURL = string.Format("https://levyexchange.example/tc/rates.cgi?V1&MID={0}&ZIP={1}", uMID, txtZIP_.Text);
+			string calcURL = string.Format("{0}/tc/rates.cgi?V1&MID={1}&ZIP={2}", URL_ROOT, uMID, txtZIP_.Text);
 			string response = getWebPage_(calcURL);
 			if (response == null)
 				return;
@@ -283,7 +284,7 @@ namespace SalesTaxMobile
 
 		private void mnuLogin__Click(object sender, System.EventArgs e)
 		{
-			string lookupURL = $"https://levyexchange.example/m.cgi?MID={uMID}&Login";
+			string lookupURL = $"{URL_ROOT}/m.cgi?MID={uMID}&Login";
 			System.Diagnostics.Process.Start(lookupURL, null);
 		}
 
