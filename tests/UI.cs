@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SalesTaxMobile.Tests {
+  // Starts the program as Program.Main does and plays a user's steps against its windows,
+  // one step a timer tick, so that a step can answer a modal dialog that an earlier one opened.
+  static class UI {
+    static UI() {
+      // nothing listens here: the service can't be reached
+      Environment.SetEnvironmentVariable("LEVYEXCHANGE_URL", "http://127.0.0.1:9");
+    }
+
+    // Starts the program unregistered, or with the given number in the registry; returns once all its windows are closed.
+    public static void Start(uint mid, params Action[] steps) {
+      Registry.CurrentUser.DeleteSubKeyTree(frmMain.REG_ROOT, false);
+      if (mid != 0) {
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(frmMain.REG_ROOT)) {
+          key.SetValue(frmMain.REG_KEY, mid, RegistryValueKind.DWord);
+        }
+      }
+      Exception error = null;
+      Thread thread = new Thread(() => {
+        Queue<Action> queue = new Queue<Action>(steps);
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        timer.Interval = 250;
+        timer.Tick += (s, e) => {
+          if (queue.Count == 0 || error != null) {
+            // then close what is still open, the top window first, one a tick
+            if (Application.OpenForms.Count > 0) Application.OpenForms[Application.OpenForms.Count - 1].Close();
+            return;
+          }
+          try { queue.Dequeue()(); } catch (Exception ex) { error = ex; }
+        };
+        ThreadExceptionEventHandler handler = (s, e) => error = e.Exception;
+        Application.ThreadException += handler;
+        timer.Start();
+        typeof(frmMain).Assembly.EntryPoint.Invoke(null, null);
+        timer.Dispose();
+        Application.ThreadException -= handler;
+      });
+      thread.SetApartmentState(ApartmentState.STA);
+      thread.Start();
+      thread.Join();
+      if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+    }
+
+    public static T Form<T>() where T : Form {
+      return Application.OpenForms.OfType<T>().Single();
+    }
+
+    public static T Find<T>(Form form, string name) where T : Control {
+      return (T)form.Controls.Find(name, true).Single();
+    }
+
+    // Finds a menu item by the texts on the way to it, opening each menu on the way as a user does.
+    public static MenuItem Item(Menu menu, params string[] path) {
+      MenuItem item = null;
+      foreach (string text in path) {
+        if (item != null) typeof(MenuItem).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { EventArgs.Empty });
+        item = menu.MenuItems.Cast<MenuItem>().Single(i => i.Text == text);
+        menu = item;
+      }
+      return item;
+    }
+
+    // Presses a key in a control: the key reaches the form first where it has KeyPreview, as a typed key does.
+    public static void Key(Control control, Keys key) {
+      Message m = Message.Create(control.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)key, IntPtr.Zero);
+      typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { m });
+    }
+
+    // Opens a box's context menu after this step, as a right click does; its nested loop runs the next steps.
+    public static void ContextMenu(TextBox box) {
+      box.BeginInvoke(new Action(() => box.ContextMenu.Show(box, System.Drawing.Point.Empty)));
+    }
+
+    // Clicks an item of the open context menu and closes the menu, as a click on the item does.
+    public static void ContextClick(TextBox box, string text) {
+      Item(box.ContextMenu, text).PerformClick();
+      typeof(ContextMenu).GetMethod("Hide", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box.ContextMenu, null);
+    }
+
+    // Clicks a menu item after this step, so that a dialog it opens doesn't hold up the steps.
+    public static void Click(Form form, params string[] path) {
+      MenuItem item = Item(form.Menu, path);
+      form.BeginInvoke(new Action(item.PerformClick));
+    }
+  }
+}
