@@ -1,4 +1,4 @@
-using System.Linq;
+using Microsoft.Win32;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,13 +20,33 @@ namespace SalesTaxMobile.Tests {
           Assert.True(ok.Enabled);
           ok.PerformClick();
           Assert.False(existing.IsDisposed);
-          box.Text = "1234";
+          box.Text = "999";
           UI.Key(box, Keys.Enter);
         },
         () => {
           Assert.Equal(DialogResult.OK, existing.DialogResult);
-          Assert.Equal(1234u, existing.MID);
-          Application.OpenForms.Cast<Form>().Single(f => f.Text == "Error connecting to levyexchange.example").Close();
+          Assert.Equal(999u, existing.MID);
+          frmMain main = UI.Form<frmMain>();
+          Assert.Equal("Unknown registration number", UI.Find<Label>(main, "txtError_").Text);
+          Assert.Equal(string.Empty, UI.Find<Label>(main, "txtMID_").Text);
+          Assert.Null(Registry.CurrentUser.OpenSubKey(frmMain.REG_ROOT));
+        });
+    }
+
+    [Fact]
+    public void AKnownNumberIsShownAndStored() {
+      uint mid = UI.Account(true);
+      UI.Start(0,
+        () => UI.Click(UI.Form<frmUnregistered>(), "Existing..."),
+        () => {
+          UI.Find<TextBox>(UI.Form<frmExisting>(), "txtMID_").Text = mid.ToString();
+          UI.Item(UI.Form<frmExisting>().Menu, "OK").PerformClick();
+        },
+        () => {
+          frmMain main = UI.Form<frmMain>();
+          Assert.Equal(mid.ToString(), UI.Find<Label>(main, "txtMID_").Text);
+          Assert.Equal(UI.Expiry, UI.Find<Label>(main, "txtExpiry_").Text);
+          Assert.Equal((int)mid, Registry.CurrentUser.OpenSubKey(frmMain.REG_ROOT).GetValue(frmMain.REG_KEY));
         });
     }
 

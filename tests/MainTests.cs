@@ -20,6 +20,42 @@ namespace SalesTaxMobile.Tests {
     }
 
     [Fact]
+    public void StartsRegisteredWithItsNumberAndExpiry() {
+      uint mid = UI.Account(true);
+      UI.Start(mid,
+        () => {
+          Assert.Empty(Application.OpenForms.OfType<frmUnregistered>());
+          Assert.Equal(mid.ToString(), UI.Find<Label>(UI.Form<frmMain>(), "txtMID_").Text);
+          Assert.Equal(UI.Expiry, UI.Find<Label>(UI.Form<frmMain>(), "txtExpiry_").Text);
+        });
+      UI.Start(999,
+        () => {
+          Assert.Equal("Unknown registration number", UI.Find<Label>(UI.Form<frmMain>(), "txtError_").Text);
+          UI.Form<frmUnregistered>().Close();
+        });
+    }
+
+    [Fact]
+    public void MenuOffersLoginAndReregisterOnlyWhenRegistered() {
+      MenuItem login = null, register = null;
+      UI.Start(0,
+        () => UI.Form<frmUnregistered>().Close(),
+        () => {
+          login = UI.Item(UI.Form<frmMain>().Menu, "Menu", "Login @LevyExchange");
+          register = (MenuItem)login.Parent.MenuItems[1];
+        });
+      Assert.False(login.Enabled);
+      Assert.Equal("Register", register.Text);
+      UI.Start(UI.Account(false),
+        () => {
+          login = UI.Item(UI.Form<frmMain>().Menu, "Menu", "Login @LevyExchange");
+          register = (MenuItem)login.Parent.MenuItems[1];
+        });
+      Assert.True(login.Enabled);
+      Assert.Equal("Re-register", register.Text);
+    }
+
+    [Fact]
     public void AboutShowsVersionAndOKCloses() {
       UI.Start(0,
         () => UI.Form<frmUnregistered>().Close(),

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -13,10 +16,35 @@ namespace SalesTaxMobile.Tests {
   // Starts the program as Program.Main does and plays a user's steps against its windows,
   // one step a timer tick, so that a step can answer a modal dialog that an earlier one opened.
   static class UI {
+    // the stand-in for the Levy Exchange service, on a free port, where the program is pointed
+    public static readonly string Root;
+
     static UI() {
-      // nothing listens here: the service can't be reached
-      Environment.SetEnvironmentVariable("LEVYEXCHANGE_URL", "http://127.0.0.1:9");
+      TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+      probe.Start();
+      int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+      probe.Stop();
+      new LevyExchange.Service(port).Start();
+      Root = "http://127.0.0.1:" + port;
+      Environment.SetEnvironmentVariable("LEVYEXCHANGE_URL", Root);
+      // Mono may have read the setting already, when it compiled a test that names frmMain
+      frmMain.URL_ROOT = Root;
     }
+
+    public static string Get(string pathAndQuery) {
+      using (WebClient client = new WebClient()) {
+        return client.DownloadString(Root + pathAndQuery);
+      }
+    }
+
+    // A new account at the stand-in, paid until a year from now where asked.
+    public static uint Account(bool paid) {
+      uint mid = uint.Parse(Get("/m.cgi?CSPID=YOUR_CSPID&Register&Email=customer%40test.example").Substring(4));
+      if (paid) Get("/pay?MID=" + mid + "&Expiry=" + Expiry);
+      return mid;
+    }
+
+    public static readonly string Expiry = DateTime.Today.AddYears(1).ToString("yyyy-MM-dd");
 
     // Starts the program unregistered, or with the given number in the registry; returns once all its windows are closed.
     public static void Start(uint mid, params Action[] steps) {
@@ -47,6 +75,7 @@ namespace SalesTaxMobile.Tests {
         Application.ThreadException -= handler;
       });
       thread.SetApartmentState(ApartmentState.STA);
+      thread.CurrentCulture = new CultureInfo("en-US");
       thread.Start();
       thread.Join();
       if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
