@@ -59,7 +59,15 @@ namespace SalesTaxMobile.Tests {
         Queue<Action> queue = new Queue<Action>(steps);
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         timer.Interval = 250;
+        string open = null;
         timer.Tick += (s, e) => {
+          // wait until the open windows have stood still for a tick: under Mono, a dialog's loop
+          // can tick once more after the dialog has closed, before its caller goes on
+          string now = string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetHashCode()));
+          if (now != open) {
+            open = now;
+            return;
+          }
           if (queue.Count == 0 || error != null) {
             // then close what is still open, the top window first, one a tick
             if (Application.OpenForms.Count > 0) Application.OpenForms[Application.OpenForms.Count - 1].Close();
