@@ -105,7 +105,7 @@ namespace SalesTaxMobile
 				}
 			}
 
-			if (e.KeyCode == Keys.Return && uMID != 0)
+			if (e.KeyCode == Keys.Return && uMID != 0 && mnuCalculate_.Enabled)
 			{
 				mnuCalculate__Click(this, null);
 			}
@@ -202,7 +202,7 @@ namespace SalesTaxMobile
 				if (response.StartsWith("ERR"))
 				{
 					txtError_.Text = response.Split(':')[1];
-					uMID = 0;
+					this.uMID = 0;
 				}
 				else
 				{
