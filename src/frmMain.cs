@@ -54,7 +54,7 @@ namespace SalesTaxMobile
 		private PictureBox pictureBox1;
 		private Label txtExpiry_;
 		private Label lblExpiry_;
-		private MenuItem menuItem1;
+		private MenuItem mnuAbout_;
 		private ContextMenu contextMenu1;
 		private MenuItem mnuPaste_;
 		private MenuItem mnuCopy_;
@@ -342,7 +342,7 @@ namespace SalesTaxMobile
 			mnuCalculate_.Enabled = txtZIP_.Text.Length == 5  &&  uMID != 0;
 		}
 
-		private void mnuOK__Click(object sender, System.EventArgs e)
+		private void mnuAbout__Click(object sender, System.EventArgs e)
 		{
 			frmAbout dlg = new frmAbout();
 			dlg.ShowDialog();
@@ -415,7 +415,7 @@ namespace SalesTaxMobile
 			this.rightMenu_ = new System.Windows.Forms.MenuItem();
 			this.mnuLogin_ = new System.Windows.Forms.MenuItem();
 			this.mnuRegister_ = new System.Windows.Forms.MenuItem();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.mnuAbout_ = new System.Windows.Forms.MenuItem();
 			this.mnuExit_ = new System.Windows.Forms.MenuItem();
 			this.txtSTA_ = new System.Windows.Forms.Label();
 			this.txtSTT_ = new System.Windows.Forms.Label();
@@ -460,7 +460,7 @@ namespace SalesTaxMobile
 			// 
 			this.rightMenu_.MenuItems.Add(this.mnuLogin_);
 			this.rightMenu_.MenuItems.Add(this.mnuRegister_);
-			this.rightMenu_.MenuItems.Add(this.menuItem1);
+			this.rightMenu_.MenuItems.Add(this.mnuAbout_);
 			this.rightMenu_.MenuItems.Add(this.mnuExit_);
 			this.rightMenu_.Text = "Menu";
 			this.rightMenu_.Popup += new System.EventHandler(this.rightMenu__Popup);
@@ -475,10 +475,10 @@ namespace SalesTaxMobile
 			this.mnuRegister_.Text = "Register...";
 			this.mnuRegister_.Click += new System.EventHandler(this.mnuRegister__Click);
 			// 
-			// menuItem1
+			// mnuAbout_
 			// 
-			this.menuItem1.Text = "About...";
-			this.menuItem1.Click += new System.EventHandler(this.mnuOK__Click);
+			this.mnuAbout_.Text = "About...";
+			this.mnuAbout_.Click += new System.EventHandler(this.mnuAbout__Click);
 			// 
 			// mnuExit_
 			// 
