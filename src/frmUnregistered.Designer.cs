@@ -35,7 +35,7 @@ namespace SalesTaxMobile {
       // mnuRegister_
       //
       this.mnuRegister_.Text = "Register...";
-      this.mnuRegister_.Click += new System.EventHandler(this.mnuRegister___Click);
+      this.mnuRegister_.Click += new System.EventHandler(this.mnuRegister__Click);
       //
       // mnuExisting_
       //

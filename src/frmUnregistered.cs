@@ -47,7 +47,7 @@ namespace SalesTaxMobile {
       System.Diagnostics.Process.Start("http://jalveVel.example/Services.stm", null);
     }
 
-    private void mnuRegister___Click(object sender, EventArgs e) {
+    private void mnuRegister__Click(object sender, EventArgs e) {
       frmRegister frm = new frmRegister();
       if (frm.ShowDialog() == DialogResult.OK) {
         uMID = frm.MID;
