@@ -67,7 +67,7 @@ namespace SalesTaxMobile {
     private void mnuPaste__Click(object sender, EventArgs e) {
       TextBox b = contextMenu1.SourceControl as TextBox;
       IDataObject iData = Clipboard.GetDataObject();
-      string str = iData.GetData(DataFormats.Text.ToString(), true).ToString();
+      string str = iData.GetData(DataFormats.Text, true).ToString();
       int s = b.SelectionStart;
       int l = b.SelectionLength;
       b.Text = b.Text.Substring(0, s) + str + b.Text.Substring(s + l);
@@ -79,7 +79,7 @@ namespace SalesTaxMobile {
       mnuCut_.Enabled = b.SelectionLength > 0;
       mnuCopy_.Enabled = b.SelectionLength > 0;
       IDataObject iData = Clipboard.GetDataObject();
-      mnuPaste_.Enabled = (iData == null ? false : iData.GetData(DataFormats.Text.ToString(), true) != null);
+      mnuPaste_.Enabled = (iData == null ? false : iData.GetData(DataFormats.Text, true) != null);
     }
 
     private void mnuCancel__Click(object sender, EventArgs e) {

@@ -369,7 +369,7 @@ namespace SalesTaxMobile
 		{
 			TextBox box = contextMenu1.SourceControl as TextBox;
 			IDataObject data = Clipboard.GetDataObject();
-			string text = data.GetData(DataFormats.Text.ToString(), true).ToString();
+			string text = data.GetData(DataFormats.Text, true).ToString();
 			int l = box.SelectionStart;
 			int len = box.SelectionLength;
 			box.Text = box.Text.Substring(0, l) + text + box.Text.Substring(l + len);
@@ -382,7 +382,7 @@ namespace SalesTaxMobile
 			mnuCut_.Enabled = box.SelectionLength > 0;
 			mnuCopy_.Enabled = box.SelectionLength > 0;
 			IDataObject data = Clipboard.GetDataObject();
-			mnuPaste_.Enabled = (data != null)  &&  (data.GetData(DataFormats.Text.ToString(), true) != null);
+			mnuPaste_.Enabled = (data != null)  &&  (data.GetData(DataFormats.Text, true) != null);
 		}
 
 		#region Dispose
