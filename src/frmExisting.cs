@@ -79,7 +79,7 @@ namespace SalesTaxMobile {
       mnuCut_.Enabled = b.SelectionLength > 0;
       mnuCopy_.Enabled = b.SelectionLength > 0;
       IDataObject iData = Clipboard.GetDataObject();
-      mnuPaste_.Enabled = (iData == null ? false : iData.GetData(DataFormats.Text, true) != null);
+      mnuPaste_.Enabled = iData != null && iData.GetData(DataFormats.Text, true) != null;
     }
 
     private void mnuCancel__Click(object sender, EventArgs e) {
