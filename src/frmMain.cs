@@ -213,8 +213,7 @@ namespace SalesTaxMobile
 					// store values in a dictionary
 					foreach (string lookupResponse in response.Split(new char[] { '\r', '\n' }))
 					{
-						string[] pair;
-						pair = lookupResponse.Split('=');
+						string[] pair = lookupResponse.Split('=');
 						if (pair.Length == 2)
 						{
 							dictMerch[pair[0]] = pair[1];
